@@ -35,7 +35,7 @@ namespace LightSwitchApplication
         {
             get
             {
-                return ((LightSwitchApplication.DataWorkspace)(((Microsoft.LightSwitch.Details.Framework.Base.DataServiceDetails<LightSwitchApplication.ApplicationData, LightSwitchApplication.ApplicationDataService.DetailsClass>)(this.Details)).DataWorkspace));
+                return ((LightSwitchApplication.DataWorkspace)(((Microsoft.LightSwitch.Details.Framework.Base.DataServiceDetails<LightSwitchApplication.ApplicationData, LightSwitchApplication.ApplicationData.DetailsClass>)(this.Details)).DataWorkspace));
             }
         }
         
