@@ -438,23 +438,13 @@ namespace Microsoft.LightSwitch.Details.Framework
         }
     }
 
+    /// <summary>A stored property of an entity; its value is read and set through its entry.</summary>
     public sealed class EntityStorageProperty<TEntity, TDetails, T>
         where TEntity : EntityObject<TEntity, TDetails>
         where TDetails : EntityDetails<TEntity, TDetails>, new()
     {
-        private readonly TDetails details;
-        private readonly Entry entry;
-
-        private EntityStorageProperty(TDetails details, Entry entry)
+        private EntityStorageProperty()
         {
-            this.details = details;
-            this.entry = entry;
-        }
-
-        public T Value
-        {
-            get { return entry.GetValue(details); }
-            set { entry.SetValue(details, value); }
         }
 
         public sealed class Entry : DetailsEntry<TDetails, Data>
@@ -503,7 +493,7 @@ namespace Microsoft.LightSwitch.Details.Framework
 
             internal override object CreateItem(TDetails details)
             {
-                return new EntityStorageProperty<TEntity, TDetails, T>(details, this);
+                return new EntityStorageProperty<TEntity, TDetails, T>();
             }
         }
 
