@@ -88,6 +88,7 @@ namespace Microsoft.LightSwitch.Details.Framework
     internal static class Hooks
     {
         private static readonly Dictionary<Tuple<Type, string>, Delegate> registered = new Dictionary<Tuple<Type, string>, Delegate>();
+        private static readonly HashSet<Type> initialised = new HashSet<Type>();
 
         internal static void Add(Type owner, string name, Delegate hook)
         {
@@ -103,10 +104,13 @@ namespace Microsoft.LightSwitch.Details.Framework
         {
             for (Type type = owner; type != null; type = type.BaseType)
             {
-                foreach (Type nested in type.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic))
+                if (initialised.Add(type))
                 {
-                    if (!nested.ContainsGenericParameters)
-                        RuntimeHelpers.RunClassConstructor(nested.TypeHandle);
+                    foreach (Type nested in type.GetNestedTypes(BindingFlags.Public | BindingFlags.NonPublic))
+                    {
+                        if (!nested.ContainsGenericParameters)
+                            RuntimeHelpers.RunClassConstructor(nested.TypeHandle);
+                    }
                 }
                 Delegate hook;
                 if (registered.TryGetValue(Tuple.Create(type, name), out hook))
