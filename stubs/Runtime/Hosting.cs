@@ -267,7 +267,7 @@ namespace Microsoft.LightSwitch.ServerGenerated.Implementation
                 }
                 catch (Exception error)
                 {
-                    return "error: " + (error is TargetInvocationException ? error.InnerException : error).Message;
+                    return "error: " + (error is TargetInvocationException ? error.InnerException : error).Message.Replace(Environment.NewLine, " ");
                 }
             }
         }
