@@ -39,15 +39,18 @@ namespace Tests
         {
             DataWorkspace workspace = Host.Workspace();
             TreeGridData task = Host.Add(workspace, name);
+            TreeGridData other = Host.Add(workspace, name + "-other");
             workspace.ApplicationData.SaveChanges();
 
             workspace = Host.Workspace();
             TreeGridData read = workspace.ApplicationData.TreeGridDatas.Single(t => t.Id == task.Id);
             read.Progress = "60";
+            Assert.Throws<InvalidOperationException>(() => read.Id = other.Id);
             workspace.ApplicationData.SaveChanges();
 
             Assert.Equal("60", Read(task.Id).Progress);
             Assert.NotEqual(task.RowVersion, Read(task.Id).RowVersion);
+            Assert.Equal(name + "-other", Read(other.Id).TaskName);
         }
 
         [Fact]

@@ -80,9 +80,11 @@ namespace System.Data.Objects.DataClasses
         internal string EntitySetName;
         internal EntityState State;
 
-        /// <summary>The store finds rows by key, so nothing is noted before a change.</summary>
+        /// <summary>The store finds a stored object's row by its key, so that key cannot be changed.</summary>
         protected void ReportPropertyChanging(string property)
         {
+            if (Context != null && State != EntityState.Added && Context.IsKey(EntitySetName, property))
+                throw new InvalidOperationException("The key property " + property + " of a stored object cannot be changed.");
         }
 
         protected void ReportPropertyChanged(string property)
@@ -277,6 +279,11 @@ namespace System.Data.Objects
                 }
                 yield return entity;
             }
+        }
+
+        internal bool IsKey(string entitySetName, string property)
+        {
+            return Mapping(entitySetName).Key.Property.Name == property;
         }
 
         private SetMapping Mapping(string entitySetName)
