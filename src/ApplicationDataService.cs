@@ -90,8 +90,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __TreeGridDatas_CanInsert(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             /// <summary>
@@ -99,8 +98,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __TreeGridDatas_CanUpdate(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             /// <summary>
@@ -108,8 +106,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __TreeGridDatas_CanDelete(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             /// <summary>
@@ -117,8 +114,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static bool __TreeGridDatas_CanRead(LightSwitchApplication.ApplicationDataService d)
             {
-                bool result = true;
-                return result;
+                return true;
             }
             
             /// <summary>
@@ -160,8 +156,7 @@ namespace LightSwitchApplication
             /// </summary>
             private static System.Linq.Expressions.Expression<System.Func<LightSwitchApplication.TreeGridData, bool>> __TreeGridDatas_Filter(LightSwitchApplication.ApplicationDataService d)
             {
-                System.Linq.Expressions.Expression<System.Func<LightSwitchApplication.TreeGridData, bool>> result = default(System.Linq.Expressions.Expression<System.Func<LightSwitchApplication.TreeGridData, bool>>);
-                return result;
+                return null;
             }
             
             /// <summary>

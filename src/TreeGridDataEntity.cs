@@ -239,8 +239,7 @@ namespace LightSwitchApplication
       /// </summary>
       private static bool __TreeGridData_AllowSaveWithErrors(LightSwitchApplication.TreeGridData e)
       {
-        bool result = false;
-        return result;
+        return false;
       }
       /// <summary>
       /// The framework builds one DetailsClass per record; the parameterless form is required for
@@ -370,8 +369,7 @@ namespace LightSwitchApplication
         {
           // Id is never reported read-only by this rule, so the grid and other callers can edit
           // it; any locking of keys must come from elsewhere.
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
@@ -408,8 +406,7 @@ namespace LightSwitchApplication
         /// </summary>
         private static bool _RowVersion_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         private static void _RowVersion_Validate(LightSwitchApplication.TreeGridData e, EntityValidationResultsBuilder r)
@@ -437,8 +434,7 @@ namespace LightSwitchApplication
         
         private static bool _TaskId_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
@@ -469,8 +465,7 @@ namespace LightSwitchApplication
         
         private static bool _TaskName_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
@@ -501,8 +496,7 @@ namespace LightSwitchApplication
         
         private static bool _StartDate_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
@@ -533,8 +527,7 @@ namespace LightSwitchApplication
         
         private static bool _EndDate_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         private static void _EndDate_Validate(LightSwitchApplication.TreeGridData e, EntityValidationResultsBuilder r)
@@ -562,8 +555,7 @@ namespace LightSwitchApplication
         
         private static bool _Progress_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
@@ -594,8 +586,7 @@ namespace LightSwitchApplication
         
         private static bool _ParentId_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
         {
-          bool result = false;
-          return result;
+          return false;
         }
         
         /// <summary>
