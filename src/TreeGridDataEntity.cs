@@ -358,11 +358,11 @@ namespace LightSwitchApplication
       [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
       internal class PropertySetProperties
       {
-        private static void _Id_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, int>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _Id_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, int>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
           // Passes the backing field by ref so the framework can read and replace the stored data
           // for Id in place on this DetailsClass instance.
-          c(d, ref d._Id, sf);
+          c(d, ref d._Id, state);
         }
         
         private static bool _Id_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -396,9 +396,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _RowVersion_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, byte[]>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _RowVersion_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, byte[]>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._RowVersion, sf);
+          c(d, ref d._RowVersion, state);
         }
         
         /// <summary>
@@ -427,9 +427,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _TaskId_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, int>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _TaskId_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, int>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._TaskId, sf);
+          c(d, ref d._TaskId, state);
         }
         
         private static bool _TaskId_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -458,9 +458,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _TaskName_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _TaskName_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._TaskName, sf);
+          c(d, ref d._TaskName, state);
         }
         
         private static bool _TaskName_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -489,9 +489,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _StartDate_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _StartDate_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._StartDate, sf);
+          c(d, ref d._StartDate, state);
         }
         
         private static bool _StartDate_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -520,9 +520,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _EndDate_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _EndDate_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._EndDate, sf);
+          c(d, ref d._EndDate, state);
         }
         
         private static bool _EndDate_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -548,9 +548,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _Progress_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _Progress_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, string>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._Progress, sf);
+          c(d, ref d._Progress, state);
         }
         
         private static bool _Progress_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
@@ -579,9 +579,9 @@ namespace LightSwitchApplication
         {
         }
         
-        private static void _ParentId_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, Nullable<int>>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object sf)
+        private static void _ParentId_Stub(Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<DetailsClass, Microsoft.LightSwitch.Details.Framework.EntityStorageProperty<LightSwitchApplication.TreeGridData, LightSwitchApplication.TreeGridData.DetailsClass, Nullable<int>>.Data> c, LightSwitchApplication.TreeGridData.DetailsClass d, object state)
         {
-          c(d, ref d._ParentId, sf);
+          c(d, ref d._ParentId, state);
         }
         
         private static bool _ParentId_ComputeIsReadOnly(LightSwitchApplication.TreeGridData e)
